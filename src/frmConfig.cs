@@ -4,7 +4,6 @@ using System.Data;
 using RalriNix.Controller;
 using System.Data.SqlClient;
 using System.Threading;
-using DevExpress.LookAndFeel;
 
 namespace RalriNix.View
 {
