@@ -67,8 +67,9 @@ namespace RalriNix.Tests
 
                 // The script's pieces: each GO line cut out, no blank piece sent, all on the new
                 // database, in script order.
-                string[] parcalar = sunucu.Satirlar.Skip(1).Take(sunucu.Satirlar.Length - 4).ToArray();
-                Assert.StartsWith("master: CREATE DATABASE [Bol]]um] ON PRIMARY (NAME = [Bol]]um_Data]", sunucu.Satirlar[0]);
+                string[] satirlar = sunucu.Satirlar;
+                string[] parcalar = satirlar.Skip(1).Take(satirlar.Length - 4).ToArray();
+                Assert.StartsWith("master: CREATE DATABASE [Bol]]um] ON PRIMARY (NAME = [Bol]]um_Data]", satirlar[0]);
                 Assert.Equal(65, parcalar.Length);
                 Assert.All(parcalar, p => Assert.StartsWith("Bol]um: ", p));
                 string[] ilkSatirlar = parcalar.Select(p => p.Substring("Bol]um: ".Length)).ToArray();

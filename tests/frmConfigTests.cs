@@ -10,12 +10,13 @@ namespace RalriNix.Tests
     {
         // A loopback port that nothing listens on: the connection is refused at once.
         const string BosServer = "127.0.0.1,1";
+        // Where clsMain keeps the settings: beside the program, here the test assembly.
+        static readonly string AyarDosyasi = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Ayarlar.xml");
 
         [Fact]
         public void Pencere_KayitliAyarlarlaAcilir()
         {
-            string dosya = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Ayarlar.xml");
-            File.Delete(dosya);
+            File.Delete(AyarDosyasi);
             frmConfig frm = Pencere.Ac();
             Assert.Equal("", frm.txtServerAdi.Text);
             Assert.Equal("", frm.txtSifre.Text);
@@ -51,9 +52,8 @@ namespace RalriNix.Tests
         [Fact]
         public void Ayarla_KaydedemezseHatayiGosterir()
         {
-            string dosya = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Ayarlar.xml");
-            File.Delete(dosya);
-            Directory.CreateDirectory(dosya);
+            File.Delete(AyarDosyasi);
+            Directory.CreateDirectory(AyarDosyasi);
             try
             {
                 frmConfig frm = Pencere.Ac();
@@ -65,7 +65,7 @@ namespace RalriNix.Tests
             }
             finally
             {
-                Directory.Delete(dosya);
+                Directory.Delete(AyarDosyasi);
             }
         }
 

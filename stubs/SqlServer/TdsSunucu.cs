@@ -246,22 +246,24 @@ namespace SqlServerStub
             MemoryStream ms = new MemoryStream();
             BinaryWriter w = new BinaryWriter(ms);
             Match say = Regex.Match(sql, @"^\s*SELECT\s+Count\(name\)\s+FROM\s+master\.dbo\.sysdatabases\s+WHERE\s+name\s*=\s*(@\w+)\s*$", RegexOptions.IgnoreCase);
+            // Parameter names match without case, as under the default collation.
+            KeyValuePair<string, string> parametre = say.Success
+                ? parametreler.Skip(2).FirstOrDefault(p => string.Equals(p.Key, say.Groups[1].Value, StringComparison.OrdinalIgnoreCase))
+                : default(KeyValuePair<string, string>);
             if (!say.Success)
             {
                 Yaz(b, sql);
                 ReturnStatus(w, 0xFE, 0);
             }
-            // Parameter names match without case, as under the default collation.
-            else if (!parametreler.Skip(2).Any(p => string.Equals(p.Key, say.Groups[1].Value, StringComparison.OrdinalIgnoreCase)))
+            else if (parametre.Key == null)
             {
                 Hata(w, 137, 15, "Must declare the scalar variable \"" + say.Groups[1].Value + "\".");
                 ReturnStatus(w, 0xFE, 0x0002);
             }
             else
             {
-                string deger = parametreler.Skip(2).First(p => string.Equals(p.Key, say.Groups[1].Value, StringComparison.OrdinalIgnoreCase)).Value;
                 int adet;
-                lock (veritabanlari) adet = deger != null && veritabanlari.Contains(deger) ? 1 : 0;
+                lock (veritabanlari) adet = parametre.Value != null && veritabanlari.Contains(parametre.Value) ? 1 : 0;
                 // COLMETADATA: one unnamed INT column; then its ROW.
                 w.Write((byte)0x81); w.Write((ushort)1); w.Write(0); w.Write((ushort)0); w.Write((byte)0x38); BVarchar(w, "");
                 w.Write((byte)0xD1); w.Write(adet);
