@@ -50,7 +50,7 @@ namespace RalriNix.View
                     // value is kept in blSave.
                     blSave = TablolariOlustur();
                     if (blSave) { MessageBox.Show("Config Ayarları Başarıyla Sağlandı", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information); }
-                    else { MessageBox.Show("Config Ayarları Başarıyla Sağlandı", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information); }
+                    else { MessageBox.Show("Config Ayarları Kaydedildi Fakat Tablolar Oluşturulamadı.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 }
             }
             catch (Exception Ex)
@@ -72,17 +72,15 @@ namespace RalriNix.View
         {
             // Creation runs only when the server has no database with this name. If one exists,
             // the click does nothing and shows no message; the other button covers that case.
-            // Kontrol is called outside the try, so a failed connection there is not caught by
-            // this handler.
-            if (Kontrol() == 0)
+            // Kontrol is called inside the try, so a failed connection there is shown and logged
+            // like any other error of this handler.
+            try
             {
-                // VeritabaniAc reports its own errors and returns normally. Saving the settings
-                // and TablolariOlustur below therefore run even after a failed creation.
-                VeritabaniAc();
-                try
+                if (Kontrol() == 0)
                 {
-                    // Settings are saved after the creation attempt, whatever its outcome.
-                    if (cMain.SaveSettings(txtServerAdi.Text, txtVeritabani.Text, txtKullaniciAdi.Text, txtSifre.Text))
+                    // VeritabaniAc reports its own errors and then returns false, so the settings
+                    // are saved and TablolariOlustur runs only after a full creation.
+                    if (VeritabaniAc() && cMain.SaveSettings(txtServerAdi.Text, txtVeritabani.Text, txtKullaniciAdi.Text, txtSifre.Text))
                     {
                         // On a database just built by VeritabaniAc, the existence checks skip
                         // every table that script already made. N_AYARLAR therefore keeps that
@@ -90,16 +88,16 @@ namespace RalriNix.View
                         // N_KALITE_HATALARI and its index come only from this call.
                         blSave = TablolariOlustur();
                         if (blSave) { MessageBox.Show("Config Ayarları Başarıyla Sağlandı", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information); }
-                        else { MessageBox.Show("Config Ayarları Başarıyla Sağlandı", "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information); }
+                        else { MessageBox.Show("Config Ayarları Kaydedildi Fakat Tablolar Oluşturulamadı.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     }
                 }
-                catch (Exception Ex)
-                {
-                    MessageBox.Show("Config Ayarları Sırasında Bilinmeyen Bir Hata Oluştu." +
-                        "Detay:\n" + Ex.Message.ToString(), "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    Serilog.Log.Error("Config Ayarları Sırasında Bilinmeyen Bir Hata Oluştu." +
+            }
+            catch (Exception Ex)
+            {
+                MessageBox.Show("Config Ayarları Sırasında Bilinmeyen Bir Hata Oluştu." +
+                    "Detay:\n" + Ex.Message.ToString(), "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Serilog.Log.Error("Config Ayarları Sırasında Bilinmeyen Bir Hata Oluştu." +
                 "Detay:\n" + Ex.Message.ToString());
-                }
             }
         }
         private void btnIptal_Click(object sender, EventArgs e)
@@ -139,7 +137,8 @@ namespace RalriNix.View
         ///<summary>
         /// Verilen değerlere göre Database oluşturur
         ///</summary>
-        public void VeritabaniAc()
+        ///<returns>true-Database ve tabloları oluştuysa false-Hata olduysa</returns>
+        public bool VeritabaniAc()
         {
             // Application.StartupPath is the folder of the running exe; C:\App gives C:\App\Data.
             // The folder is made on this machine, while SQL Server opens FILENAME on its own host.
@@ -152,6 +151,8 @@ namespace RalriNix.View
             // exists.
             SqlConnection conn = new SqlConnection(@"Data Source=" + this.txtServerAdi.Text + ";Initial Catalog=Master;User ID=" + this.txtKullaniciAdi.Text
                        + ";Password=" + this.txtSifre.Text ?? "");
+            // Opened for the script once the database exists; closed in finally as conn is.
+            SqlConnection connVeri = null;
             // CREATE FUNCTION must be the first statement of its batch, so in SQLCommand2 both
             // functions are wrapped in EXEC, which runs the text as a separate batch. That is why
             // their single quotes are doubled: ''|'' and ''lbf'' reach the server as '|' and
@@ -777,7 +778,7 @@ GO
                 // Initial Catalog takes the raw field text rather than DbAdi, since connection
                 // strings do not use bracket quoting. Reaching this line means CREATE DATABASE
                 // succeeded, because its failure throws into the catch first.
-                SqlConnection connVeri = new SqlConnection(@"Data Source=" + this.txtServerAdi.Text + ";Initial Catalog=" + this.txtVeritabani.Text + ";User ID=" + this.txtKullaniciAdi.Text
+                connVeri = new SqlConnection(@"Data Source=" + this.txtServerAdi.Text + ";Initial Catalog=" + this.txtVeritabani.Text + ";User ID=" + this.txtKullaniciAdi.Text
                         + ";Password=" + this.txtSifre.Text ?? "");
                 connVeri.Open();
                 // Pieces run in script order on one session, so tables exist before the indexes on
@@ -796,18 +797,21 @@ GO
                 }
                 connVeri.Close();
                 MessageBox.Show("Veritabanı Başarılı Şekilde Oluşturulmuştur.", "Veritabanı İşlemi", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return true;
             }
             catch (Exception ex)
             {
                 // ex.ToString() shows type, message and stack trace under an Information icon.
-                // Nothing is logged or rethrown, so the caller continues as it would after
-                // success.
+                // Nothing is logged or rethrown; the caller learns of the failure from false.
                 MessageBox.Show(ex.ToString(), "Veritabanı İşlemi", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
             }
             finally
             {
-                // conn is closed on every path, including after a failed CREATE DATABASE.
+                // conn and connVeri are closed on every path, including after a failed
+                // CREATE DATABASE or script batch.
                 if (conn.State == ConnectionState.Open) conn.Close();
+                if (connVeri != null) connVeri.Close();
             }
         }
         /// <summary>

@@ -1,4 +1,3 @@
-using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using RalriNix.View;
@@ -10,6 +9,7 @@ namespace RalriNix.Tests
     public class VeritabaniTests
     {
         const string Basarili = "Başarılı: Config Ayarları Başarıyla Sağlandı";
+        const string Basarisiz = "Uyarı: Config Ayarları Kaydedildi Fakat Tablolar Oluşturulamadı.";
         // The first lines of TablolariOlustur's three batches: tables, defaults, descriptions.
         static readonly string[] EksikleriEkle =
         {
@@ -108,8 +108,8 @@ namespace RalriNix.Tests
                 Pencere.Doldur(frm, sunucu.Server, "YOKDB", Sunucu.Kullanici, Sunucu.Sifre);
                 var mesajlar = Pencere.Tikla(frm, "btnAyarla");
 
-                // TablolariOlustur is refused at login and returns false; the text is the same.
-                Assert.Equal(new[] { Basarili }, mesajlar);
+                // TablolariOlustur is refused at login and returns false, which the message tells.
+                Assert.Equal(new[] { Basarisiz }, mesajlar);
                 Assert.False(BlSave(frm));
                 Assert.Empty(sunucu.Satirlar);
                 frm.Close();
@@ -118,7 +118,7 @@ namespace RalriNix.Tests
         }
 
         [Fact]
-        public void YanlisSifre_KontrolFirlatir_AyarlarKaydedilmez()
+        public void DbOlustur_YanlisSifreVeOlusturulamayanVeritabani_HataGosterir_AyarlarKaydedilmez()
         {
             using (Sunucu sunucu = new Sunucu())
             {
@@ -126,9 +126,20 @@ namespace RalriNix.Tests
                 frmConfig frm = Pencere.Ac();
                 Pencere.Doldur(frm, sunucu.Server, "YENIDB", Sunucu.Kullanici, "yanlis");
 
-                SqlException hata = Assert.Throws<SqlException>(() => Pencere.Tikla(frm, "btnDbAyarla"));
-                Assert.Equal(18456, hata.Number);
+                // Kontrol's failed login is shown by the handler instead of ending the program.
+                var mesajlar = Pencere.Tikla(frm, "btnDbAyarla");
+                Assert.Single(mesajlar);
+                Assert.StartsWith("Uyarı: Config Ayarları Sırasında Bilinmeyen Bir Hata Oluştu.Detay:\n", mesajlar[0]);
+                Assert.Contains("Login failed for user 'sa'.", mesajlar[0]);
                 Assert.Empty(sunucu.Satirlar);
+
+                // An empty name: CREATE DATABASE [] is refused, and nothing runs after it.
+                Pencere.Doldur(frm, sunucu.Server, "", Sunucu.Kullanici, Sunucu.Sifre);
+                mesajlar = Pencere.Tikla(frm, "btnDbAyarla");
+                Assert.Single(mesajlar);
+                Assert.StartsWith("Veritabanı İşlemi: System.Data.SqlClient.SqlException", mesajlar[0]);
+                Assert.Single(sunucu.Satirlar);
+                Assert.StartsWith("master: CREATE DATABASE []", sunucu.Satirlar[0]);
                 frm.Close();
                 Assert.Equal("ONCEKI", Pencere.Ac().txtServerAdi.Text);
             }

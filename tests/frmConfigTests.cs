@@ -40,7 +40,7 @@ namespace RalriNix.Tests
             var mesajlar = Pencere.Tikla(frm, "btnAyarla");
             frm.Close();
 
-            Assert.Equal(new[] { "Başarılı: Config Ayarları Başarıyla Sağlandı" }, mesajlar);
+            Assert.Equal(new[] { "Uyarı: Config Ayarları Kaydedildi Fakat Tablolar Oluşturulamadı." }, mesajlar);
             frm = Pencere.Ac();
             Assert.Equal(BosServer, frm.txtServerAdi.Text);
             Assert.Equal("YENIDB", frm.txtVeritabani.Text);
