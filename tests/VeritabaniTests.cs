@@ -14,8 +14,8 @@ namespace RalriNix.Tests
         static readonly string[] EksikleriEkle =
         {
             "IF((SELECT COUNT(*) FROM sys.objects WHERE name = 'N_AYARLAR')=0)",
-            "ALTER TABLE [dbo].[N_DOVIZ] ADD  CONSTRAINT [DF_N_DOVIZ_ALIS]  DEFAULT ((0)) FOR [ALIS]",
-            "EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Hangi form olduğunu belirtir.1-Stok,2-Satış Faturası,3-Alım Faturası,",
+            "IF((SELECT COUNT(*) FROM sys.columns WHERE object_id = OBJECT_ID('N_DOVIZ') AND name = 'ALIS' AND default_object_id = 0)=1) ALTER TABLE [dbo].[N_DOVIZ] ADD  CONSTRAINT [DF_N_DOVIZ_ALIS]  DEFAULT ((0)) FOR [ALIS]",
+            "IF((SELECT COUNT(*) FROM sys.extended_properties WHERE major_id = OBJECT_ID('N_SPECODE') AND minor_id = COLUMNPROPERTY(OBJECT_ID('N_SPECODE'), 'FORM', 'ColumnId') AND name = 'MS_Description')=0)",
         };
 
         static bool BlSave(frmConfig frm)
