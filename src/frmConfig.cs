@@ -818,7 +818,7 @@ GO
         /// Adds whatever is missing from the schema of the database named in the fields, in three
         /// batches: tables, indexes and functions; then default constraints; then column
         /// descriptions. Returns true only when all three run without error. Any exception,
-        /// including a failed connection when the database does not exist, gives false and is not
+        /// including a failed connection when the database does not exist, gives false and is
         /// logged.
         /// </summary>
         public bool TablolariOlustur()
@@ -827,6 +827,8 @@ GO
             string Veritabani = this.txtVeritabani.Text;
             // Connects straight to the target database, so that database must already exist.
             string ConnString = "Server=" + this.txtServerAdi.Text + ";Database=" + this.txtVeritabani.Text + ";User Id=" + this.txtKullaniciAdi.Text + ";Password = " + this.txtSifre.Text + ";";
+            // The connection of the batch that runs; finally closes it when that batch throws.
+            SqlConnection connection = null;
             try
             {
                 // A table is created only when sys.objects holds no object of that name. The check
@@ -1329,7 +1331,7 @@ CREATE FUNCTION dbo.MetinParcala
 
                 // Each batch opens its own connection, and each Open can throw, which ends in the
                 // catch below with false.
-                SqlConnection connection = new SqlConnection(ConnString);
+                connection = new SqlConnection(ConnString);
                 SqlCommand command = new SqlCommand(strsql, connection);
                 connection.Open();
                 // The scalar result is discarded; the call is used only to run the batch.
@@ -1529,11 +1531,16 @@ EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'1 Cari Hesap B
                 // true.
                 Donus = true;
             }
-            catch
+            catch (Exception Ex)
             {
-                // Catches every failure above, from Open to any batch, and drops the exception
-                // details.
+                // Catches every failure above, from Open to any batch, and logs its message.
+                Serilog.Log.Error("Tablolar Oluşturulurken Bir Hata Oluştu." +
+                "Detay:\n" + Ex.Message.ToString());
                 Donus = false;
+            }
+            finally
+            {
+                if (connection != null) connection.Close();
             }
 
             return Donus;
