@@ -138,8 +138,7 @@ namespace RalriNix.Tests
                 mesajlar = Pencere.Tikla(frm, "btnDbAyarla");
                 Assert.Single(mesajlar);
                 Assert.StartsWith("Veritabanı İşlemi: System.Data.SqlClient.SqlException", mesajlar[0]);
-                Assert.Single(sunucu.Satirlar);
-                Assert.StartsWith("master: CREATE DATABASE []", sunucu.Satirlar[0]);
+                Assert.StartsWith("master: CREATE DATABASE []", Assert.Single(sunucu.Satirlar));
                 frm.Close();
                 Assert.Equal("ONCEKI", Pencere.Ac().txtServerAdi.Text);
             }
