@@ -59,11 +59,11 @@ namespace RalriNix.View
                 // SaveSettings or the message box throws. Only Ex.Message is shown and logged,
                 // without the stack trace.
                 MessageBox.Show("Config Ayarları Sırasında Bilinmeyen Bir Hata Oluştu." +
-                    "Detay:\n" + Ex.Message.ToString(), "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    "Detay:\n" + Ex.Message, "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Serilog.Log writes to whatever Log.Logger was assigned at startup; until one is
                 // assigned, the call writes nothing.
                 Serilog.Log.Error("Config Ayarları Sırasında Bilinmeyen Bir Hata Oluştu." +
-                "Detay:\n" + Ex.Message.ToString());
+                "Detay:\n" + Ex.Message);
             }
 
         }
@@ -95,9 +95,9 @@ namespace RalriNix.View
             catch (Exception Ex)
             {
                 MessageBox.Show("Config Ayarları Sırasında Bilinmeyen Bir Hata Oluştu." +
-                    "Detay:\n" + Ex.Message.ToString(), "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    "Detay:\n" + Ex.Message, "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Serilog.Log.Error("Config Ayarları Sırasında Bilinmeyen Bir Hata Oluştu." +
-                "Detay:\n" + Ex.Message.ToString());
+                "Detay:\n" + Ex.Message);
             }
         }
         private void btnIptal_Click(object sender, EventArgs e)
@@ -1535,7 +1535,7 @@ EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'1 Cari Hesap B
             {
                 // Catches every failure above, from Open to any batch, and logs its message.
                 Serilog.Log.Error("Tablolar Oluşturulurken Bir Hata Oluştu." +
-                "Detay:\n" + Ex.Message.ToString());
+                "Detay:\n" + Ex.Message);
                 Donus = false;
             }
             finally
