@@ -15,7 +15,6 @@ namespace RalriNix.View
         /// code given the form, such as cMain.ReadSettings(this), can reach them.
         /// </summary>
         clsMain cMain;
-        DataTable dtAyarlar;
         /// <summary>
         /// Holds the result of the last TablolariOlustur call made by either button.
         /// </summary>
@@ -824,7 +823,6 @@ GO
         public bool TablolariOlustur()
         {
             bool Donus = false;
-            string Veritabani = this.txtVeritabani.Text;
             // Connects straight to the target database, so that database must already exist.
             string ConnString = "Server=" + this.txtServerAdi.Text + ";Database=" + this.txtVeritabani.Text + ";User Id=" + this.txtKullaniciAdi.Text + ";Password = " + this.txtSifre.Text + ";";
             // The connection of the batch that runs; finally closes it when that batch throws.
