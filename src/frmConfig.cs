@@ -1549,8 +1549,8 @@ EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'1 Cari Hesap B
         /// </summary>
         public static string GetAppTitle()
         {
-            var titleAttributes = (System.Reflection.AssemblyTitleAttribute)Attribute.GetCustomAttribute(System.Reflection.Assembly.GetExecutingAssembly(), typeof(System.Reflection.AssemblyTitleAttribute), inherit: false);
-            return titleAttributes?.Title;
+            var titleAttribute = (System.Reflection.AssemblyTitleAttribute)Attribute.GetCustomAttribute(System.Reflection.Assembly.GetExecutingAssembly(), typeof(System.Reflection.AssemblyTitleAttribute), inherit: false);
+            return titleAttribute?.Title;
         }
     }
 }
