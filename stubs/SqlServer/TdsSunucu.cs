@@ -145,7 +145,7 @@ namespace SqlServerStub
         static MemoryStream PreLogin()
         {
             // VERSION, ENCRYPTION = not supported, INSTOPT, THREADID, MARS
-            byte[][] secenekler = { new byte[] { 15, 0, 0x07, 0xD0, 0, 0 }, new byte[] { 0x02 }, new byte[] { 0 }, new byte[4], new byte[] { 0 } };
+            byte[][] secenekler = { Surum.Concat(new byte[2]).ToArray(), new byte[] { 0x02 }, new byte[] { 0 }, new byte[4], new byte[] { 0 } };
             MemoryStream ms = new MemoryStream();
             int ofset = secenekler.Length * 5 + 1;
             for (int i = 0; i < secenekler.Length; i++)
